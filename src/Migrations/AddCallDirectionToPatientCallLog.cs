@@ -1,0 +1,10 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Ris.Migrations;
+
+/// <inheritdoc />
+public partial class AddCallDirectionToPatientCallLog : Migration
+{
+}

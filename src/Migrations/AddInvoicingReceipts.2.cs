@@ -1,0 +1,6 @@
+namespace Melteria.Ris.Migrations
+{
+    public partial class AddInvoicingReceipts : Microsoft.EntityFrameworkCore.Migrations.Migration
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace Melteria.Ris.Migrations
+{
+    /// <inheritdoc />
+    public partial class Add_Posting_Records : Migration
+    {
+    }
+}
