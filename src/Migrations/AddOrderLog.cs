@@ -22,6 +22,7 @@ namespace Melteria.Ris.Migrations
                 columns: table => new
                 {
                     Id = table.Column<Guid>(type: "uuid", nullable: false),
+                    CreatedAt = table.Column<DateTime>(type: "timestamp without time zone", nullable: false),
                     LogText = table.Column<string>(type: "character varying(4096)", maxLength: 4096, nullable: false),
                     OrderId = table.Column<Guid>(type: "uuid", nullable: false)
                 },
