@@ -41,7 +41,11 @@ public class InterceptorTests
         var money = new OrderMoneyEntity(Guid.NewGuid(), order.Id)
         {
             PaidAmount = new Money(10m, Currency.Egp),
-            OrderServiceLineItems = { new OrderServiceLineItem { OrderId = order.Id, ServiceId = Guid.NewGuid() } }
+            OrderServiceLineItems =
+            {
+                new OrderServiceLineItem { OrderId = order.Id, ServiceId = Guid.NewGuid(), NetTotal = new Money(600m, Currency.Egp) },
+                new OrderServiceLineItem { OrderId = order.Id, ServiceId = Guid.NewGuid(), NetTotal = new Money(400m, Currency.Egp) }
+            }
         };
         order.OrderMoney = money;
         await _fixture.InScopeAsync(sp => sp.GetRequiredService<IRepository<OrderEntity, Guid>>().InsertAsync(order, autoSave: true));
@@ -53,17 +57,31 @@ public class InterceptorTests
             loaded.OrderServiceLineItems[0].Quantity = 2;
             await repository.UpdateAsync(loaded, autoSave: true);
         });
+        await _fixture.InScopeAsync(async sp =>
+        {
+            var repository = sp.GetRequiredService<IRepository<OrderMoneyEntity, Guid>>();
+            var loaded = await repository.GetAsync(money.Id);
+            loaded.OrderServiceLineItems.RemoveAll(x => x.NetTotal.Amount == 400m);
+            await repository.UpdateAsync(loaded, autoSave: true);
+        });
+        var left = await _fixture.InScopeAsync(sp => sp.GetRequiredService<IRepository<OrderMoneyEntity, Guid>>().GetAsync(money.Id));
+        Assert.Equal(new[] { 600m }, left.OrderServiceLineItems.Select(x => x.NetTotal.Amount));
 
         var audits = await _fixture.InScopeAsync(sp => sp.GetRequiredService<RisDbContext>().Set<OrderMoneyAudit>()
             .Where(a => a.OrderMoneyId == money.Id).OrderBy(a => a.ChangeTime).ThenBy(a => a.EntityType).ToListAsync());
 
         Assert.Equal(
-            new[] { ("Added", "OrderMoneyEntity"), ("Added", "OrderServiceLineItem"), ("Modified", "OrderMoneyEntity"), ("Modified", "OrderServiceLineItem") },
+            new[]
+            {
+                ("Added", "OrderMoneyEntity"), ("Added", "OrderServiceLineItem"), ("Added", "OrderServiceLineItem"),
+                ("Modified", "OrderMoneyEntity"), ("Modified", "OrderServiceLineItem"), ("Modified", "OrderServiceLineItem")
+            },
             audits.Select(a => (a.ChangeType, a.EntityType)));
         Assert.Null(audits[1].ServiceLineItemId);
-        Assert.NotNull(audits[3].ServiceLineItemId);
-        var paidBefore = JsonDocument.Parse(audits[2].OldValues).RootElement.GetProperty("PaidAmount").GetDecimal();
-        var paidAfter = JsonDocument.Parse(audits[2].NewValues).RootElement.GetProperty("PaidAmount").GetDecimal();
+        Assert.NotNull(audits[4].ServiceLineItemId);
+        Assert.Equal(400m, JsonDocument.Parse(audits[5].OldValues).RootElement.GetProperty("NetTotal").GetDecimal());
+        var paidBefore = JsonDocument.Parse(audits[3].OldValues).RootElement.GetProperty("PaidAmount").GetDecimal();
+        var paidAfter = JsonDocument.Parse(audits[3].NewValues).RootElement.GetProperty("PaidAmount").GetDecimal();
         Assert.Equal((10m, 25m), (paidBefore, paidAfter));
         Assert.Equal("", audits[0].OldValues);
     }

@@ -51,10 +51,10 @@ public class OrderMoneyAuditInterceptor : SaveChangesInterceptor
             }));
 
         var lineItemKey = entry.Entity is OrderServiceLineItem ? entry.Property("Id") : null;
-        var orderMoneyId = entry.Entity is OrderMoneyEntity money
-            ? money.Id
-            : (Guid)entry.Property(entry.Metadata.GetForeignKeys()
-                .First(fk => fk.PrincipalEntityType.ClrType == typeof(OrderMoneyEntity)).Properties[0].Name).CurrentValue!;
+        var moneyKey = entry.Entity is OrderMoneyEntity ? null : entry.Property(entry.Metadata.GetForeignKeys()
+            .First(fk => fk.PrincipalEntityType.ClrType == typeof(OrderMoneyEntity)).Properties[0].Name);
+        // A line item taken off its money row has its foreign key set to null; it belonged to the original one.
+        var orderMoneyId = entry.Entity is OrderMoneyEntity money ? money.Id : (Guid)(moneyKey!.CurrentValue ?? moneyKey.OriginalValue)!;
 
         return new OrderMoneyAudit(Guid.NewGuid())
         {
