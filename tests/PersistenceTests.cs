@@ -10,6 +10,7 @@ using Melteria.Ris.ShiftReceipts;
 using Melteria.Ris.Survey;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
+using Volo.Abp.Domain.Entities;
 using Volo.Abp.Domain.Repositories;
 using Xunit;
 
@@ -201,7 +202,7 @@ public class PersistenceTests
             Assert.Equal(3, (await repository.GetPatientDoseBalancesForCurrentYearAsync(patientId)).Count);
             var one = byYear[0];
             Assert.NotNull((await repository.GetAsync(one.Id)).DoseUnit);
-            Assert.Null(await repository.GetAsync(Guid.NewGuid()));
+            await Assert.ThrowsAsync<EntityNotFoundException>(() => repository.GetAsync(Guid.NewGuid()));
         });
     }
 

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
+using Volo.Abp.Domain.Entities;
 using Volo.Abp.Domain.Repositories.EntityFrameworkCore;
 using Volo.Abp.EntityFrameworkCore;
 
@@ -114,9 +115,9 @@ namespace Melteria.Ris.CustomRepositories
                 query = query.Include(x => x.DoseUnit);
             }
 
-            // Returns null when the id is not found, where the base GetAsync throws, so callers
-            // must check for null.
-            return await query.FirstOrDefaultAsync(cancellationToken);
+            // Throws when the id is not found, as the base GetAsync does.
+            return await query.FirstOrDefaultAsync(cancellationToken)
+                   ?? throw new EntityNotFoundException(typeof(PatientDoseBalanceEntity), id);
         }
 
         public override async Task<List<PatientDoseBalanceEntity>> GetListAsync(
