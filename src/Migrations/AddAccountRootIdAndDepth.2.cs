@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Infrastructure;
 namespace Melteria.Ris.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(RisDbContext))]
-    [Migration("20260820010232_AddAccountRootIdAndDepth")]
     public partial class AddAccountRootIdAndDepth : Migration
     {
     }

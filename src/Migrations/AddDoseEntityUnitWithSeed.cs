@@ -38,15 +38,15 @@ CREATE TABLE ""RisDoseUnits"" (
 
 CREATE INDEX ""IX_RisDoseUnits_DisplayOrder"" ON ""RisDoseUnits"" (""DisplayOrder"");
 
-CREATE UNIQUE INDEX ""IX_RisDoseUnits_IsActive"" ON ""RisDoseUnits"" (""IsActive"") WHERE ""IsActive"" = true;
+CREATE INDEX ""IX_RisDoseUnits_IsActive"" ON ""RisDoseUnits"" (""IsActive"") WHERE ""IsActive"" = true;
 
 CREATE UNIQUE INDEX ""IX_RisDoseUnits_Name"" ON ""RisDoseUnits"" (""Name"");
 
-CREATE UNIQUE INDEX ""IX_RisRadioPharmaAdminRoutes_IsActive"" ON ""RisRadioPharmaAdminRoutes"" (""IsActive"") WHERE ""IsActive"" = true;
+CREATE INDEX ""IX_RisRadioPharmaAdminRoutes_IsActive"" ON ""RisRadioPharmaAdminRoutes"" (""IsActive"") WHERE ""IsActive"" = true;
 
-CREATE UNIQUE INDEX ""IX_RisContrastTypes_IsActive"" ON ""RisContrastTypes"" (""IsActive"") WHERE ""IsActive"" = true;
+CREATE INDEX ""IX_RisContrastTypes_IsActive"" ON ""RisContrastTypes"" (""IsActive"") WHERE ""IsActive"" = true;
 
-CREATE UNIQUE INDEX ""IX_RisSideEffectSeverities_IsActive"" ON ""RisSideEffectSeverities"" (""IsActive"") WHERE ""IsActive"" = true;
+CREATE INDEX ""IX_RisSideEffectSeverities_IsActive"" ON ""RisSideEffectSeverities"" (""IsActive"") WHERE ""IsActive"" = true;
 
 INSERT INTO ""RisDoseUnits""(""Id"",""Code"",""Name"",""Description"",""IsActive"",""DisplayOrder"",""ExtraProperties"",""ConcurrencyStamp"",""CreationTime"",""CreatorId"")
 VALUES

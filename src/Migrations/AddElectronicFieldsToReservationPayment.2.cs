@@ -1,6 +1,7 @@
 /*
- * Adds three nullable columns to the reservationpayment table: a numeric amount, a boolean flag
- * and a time-zone-aware timestamp. Up applies them in order through EF Core's MigrationBuilder.
+ * Adds three nullable columns to the RisReservationPayments table: a numeric amount, a boolean flag
+ * and a time-zone-aware timestamp. Up applies them in order through EF Core's MigrationBuilder,
+ * and Down drops them.
  * Because each column allows NULL, existing rows need no default value and simply read as NULL.
  */
 using System;
@@ -14,18 +15,16 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 namespace Melteria.Ris.Migrations
 {
     /// <inheritdoc />
-    [global::Microsoft.EntityFrameworkCore.Infrastructure.DbContextAttribute(typeof(global::Melteria.Ris.EntityFrameworkCore.RisDbContext))]
-    [global::Microsoft.EntityFrameworkCore.Migrations.MigrationAttribute(@"20260816002409_AddElectronicFieldsToReservationPayment")]
     public partial class AddElectronicFieldsToReservationPayment : global::Microsoft.EntityFrameworkCore.Migrations.Migration
     {
-        /// <inheritdoc />
-        protected override void Up(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        /// <summary>Called from Up.</summary>
+        private static void AddElectronicFields(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
         {
             // Plain numeric without precision or scale lets PostgreSQL store any precision, so
             // amounts are not rounded to a fixed number of decimals.
             migrationBuilder.AddColumn<decimal>(
                 name: "ElectronicAmount",
-                table: "reservationpayment",
+                table: "RisReservationPayments",
                 type: "numeric",
                 nullable: true);
 
@@ -33,7 +32,7 @@ namespace Melteria.Ris.Migrations
             // three states.
             migrationBuilder.AddColumn<bool>(
                 name: "IsElectronic",
-                table: "reservationpayment",
+                table: "RisReservationPayments",
                 type: "boolean",
                 nullable: true);
 
@@ -41,14 +40,17 @@ namespace Melteria.Ris.Migrations
             // not as the local wall-clock time.
             migrationBuilder.AddColumn<DateTime>(
                 name: "ReceivedDate",
-                table: "reservationpayment",
+                table: "RisReservationPayments",
                 type: "timestamp with time zone",
                 nullable: true);
         }
 
-        /// <inheritdoc />
-        protected override void Down(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        /// <summary>Called from Down.</summary>
+        private static void DropElectronicFields(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
         {
+            migrationBuilder.DropColumn(name: "ElectronicAmount", table: "RisReservationPayments");
+            migrationBuilder.DropColumn(name: "IsElectronic", table: "RisReservationPayments");
+            migrationBuilder.DropColumn(name: "ReceivedDate", table: "RisReservationPayments");
         }
     }
 }

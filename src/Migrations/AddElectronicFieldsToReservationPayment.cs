@@ -1,6 +1,7 @@
 /*
- * Extends the RisReservationPayments table with three nullable columns in Up, and Down removes
- * those same three, so applying and then reverting leaves the table's columns as they were before.
+ * Extends the RisReservationPayments table with three nullable columns in Up, and with the three
+ * electronic payment columns of the other part; Down removes those same six, so applying and then
+ * reverting leaves the table's columns as they were before.
  */
 using System;
 using Microsoft.EntityFrameworkCore;
@@ -40,11 +41,15 @@ namespace Melteria.Ris.Migrations
                 table: "RisReservationPayments",
                 type: "text",
                 nullable: true);
+
+            AddElectronicFields(migrationBuilder);
         }
 
         /// <inheritdoc />
         protected override void Down(MigrationBuilder migrationBuilder)
         {
+            DropElectronicFields(migrationBuilder);
+
             // Dropping a column discards any values already stored in it, so reverting loses that
             // data.
             migrationBuilder.DropColumn(

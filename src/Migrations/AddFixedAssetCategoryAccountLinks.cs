@@ -13,8 +13,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Ris.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(RisDbContext))]
-[Migration("20260820013310_AddFixedAssetCategoryAccountLinks")]
 public partial class AddFixedAssetCategoryAccountLinks : Migration
 {
     /// <inheritdoc />

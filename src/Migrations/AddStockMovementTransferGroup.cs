@@ -11,8 +11,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Melteria.Ris.Migrations
 {
-    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Melteria.Ris.EntityFrameworkCore.RisDbContext))]
-    [Migration("20260828223046_AddStockMovementTransferGroup")]
     public partial class AddStockMovementTransferGroup : Migration
     {
         /// <summary>

@@ -36,7 +36,8 @@ namespace Melteria.Ris.Migrations
                 name: "IX_RisDoseUnits_TenantId_Symbol",
                 table: "RisDoseUnits",
                 columns: new[] { "TenantId", "Symbol" },
-                unique: true);
+                unique: true)
+                .Annotation("Npgsql:NullsDistinct", false);
         }
 
         /// <inheritdoc />

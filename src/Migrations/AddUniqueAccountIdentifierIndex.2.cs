@@ -13,8 +13,6 @@ using Melteria.Ris.EntityFrameworkCore;
 namespace Melteria.Ris.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(RisDbContext))]
-    [Migration("20260807204636_AddUniqueAccountIdentifierIndex")]
     public partial class AddUniqueAccountIdentifierIndex : Migration
     {
         /// <inheritdoc />

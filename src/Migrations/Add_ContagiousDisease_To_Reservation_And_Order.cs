@@ -10,8 +10,6 @@ using Melteria.Ris.EntityFrameworkCore;
 
 namespace Melteria.Ris.Migrations
 {
-    [DbContext(typeof(RisDbContext))]
-    [Migration("20260912011648_Add_ContagiousDisease_To_Reservation_And_Order")]
     public partial class Add_ContagiousDisease_To_Reservation_And_Order : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

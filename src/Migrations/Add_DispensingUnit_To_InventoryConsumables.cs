@@ -12,8 +12,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Ris.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(RisDbContext))]
-    [Migration("20261005230546_Add_DispensingUnit_To_InventoryConsumables")]
     public partial class Add_DispensingUnit_To_InventoryConsumables : Migration
     {
         /// <inheritdoc />

@@ -4,8 +4,6 @@ using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
 #nullable disable
 namespace Melteria.Ris.Migrations {
-    [DbContext(typeof(Melteria.Ris.EntityFrameworkCore.RisDbContext))]
-    [Migration("20261019214658_Add_ImagesReceived_To_OrderServiceWorkListItems")]
     public partial class Add_ImagesReceived_To_OrderServiceWorkListItems : Migration {
         protected override void Up(MigrationBuilder migrationBuilder) {
             migrationBuilder.AddColumn<System.DateTime>("ImagesReceivedAt","RisOrderServicesWorkListItems","timestamp without time zone",nullable:true);

@@ -7,17 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Ris.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(RisDbContext))]
-[Migration("20261216012451_Add_Journal_Dimensions")]
 public partial class Add_Journal_Dimensions : Migration
 {
-    /// <inheritdoc />
-    protected override void Up(MigrationBuilder migrationBuilder)
-    {
-    }
-
-    /// <inheritdoc />
-    protected override void Down(MigrationBuilder migrationBuilder)
-    {
-    }
 }

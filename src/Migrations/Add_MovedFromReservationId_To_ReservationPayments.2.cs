@@ -7,19 +7,6 @@ using Melteria.Ris.EntityFrameworkCore;
 
 namespace Melteria.Ris.Migrations;
 
-[DbContext(typeof(RisDbContext))]
-[Migration("20261003190926_Add_MovedFromReservationId_To_ReservationPayments")]
 public partial class Add_MovedFromReservationId_To_ReservationPayments : Migration
 {
-    /// <inheritdoc />
-    protected override void Up(MigrationBuilder migrationBuilder)
-    {
-
-    }
-
-    /// <inheritdoc />
-    protected override void Down(MigrationBuilder migrationBuilder)
-    {
-
-    }
 }

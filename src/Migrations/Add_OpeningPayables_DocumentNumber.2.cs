@@ -10,8 +10,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Ris.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(RisDbContext))]
-[Migration("20261216040911_Add_OpeningPayables_DocumentNumber")]
 public partial class Add_OpeningPayables_DocumentNumber : Migration
 {
     /// <inheritdoc />

@@ -11,8 +11,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace Melteria.Ris.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(RisDbContext))]
-[Migration("20261216022057_Add_OrderService_OrderId_Index")]
 public partial class Add_OrderService_OrderId_Index : Migration
 {
     /// <inheritdoc />

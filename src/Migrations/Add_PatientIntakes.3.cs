@@ -108,7 +108,7 @@ namespace Melteria.Ris.Migrations
                     SelfPayExchangeRateUsedAt = table.Column<DateTime>(type: "timestamp with time zone", nullable: true),
                     SelfPaySubtotalAmount = table.Column<decimal>(type: "numeric(18,2)", nullable: true),
                     SelfPayTaxAmount = table.Column<decimal>(type: "numeric(18,2)", nullable: true),
-                    SelfPayTaxBreakdownJson = table.Column<int>(type: "integer", nullable: true),
+                    SelfPayTaxBreakdownJson = table.Column<string>(type: "text", nullable: true),
                     SelfPayTaxCodeId = table.Column<Guid>(type: "uuid", nullable: true),
                     SelfPayCurrencyRateUnavailable = table.Column<bool>(type: "boolean", nullable: false),
                     SelfPayNotes = table.Column<string>(type: "character varying(512)", maxLength: 512, nullable: true),
@@ -124,7 +124,7 @@ namespace Melteria.Ris.Migrations
                     CreatorId = table.Column<Guid>(type: "uuid", nullable: true),
                     LastModificationTime = table.Column<DateTime>(type: "timestamp with time zone", nullable: true),
                     LastModifierId = table.Column<Guid>(type: "uuid", nullable: true),
-                    DeletionTime = table.Column<DateTime>(type: "timestamp with time zone", nullable: false),
+                    DeletionTime = table.Column<DateTime>(type: "timestamp with time zone", nullable: true),
                     DeletionUserId = table.Column<Guid>(type: "uuid", nullable: true),
                     LastUpdatedAt = table.Column<DateTime>(type: "timestamp with time zone", nullable: true)
                 },

@@ -80,7 +80,7 @@ namespace Melteria.Ris.Migrations
                     b.Property<Guid?>("CreationUserId")
                         .HasColumnType("uuid");
 
-                    b.Property<DateTime>("DeletionTime")
+                    b.Property<DateTime?>("DeletionTime")
                         .HasColumnType("timestamp with time zone");
 
                     b.Property<Guid?>("DeletionUserId")
@@ -261,8 +261,8 @@ namespace Melteria.Ris.Migrations
                     b.Property<decimal?>("SelfPayTaxAmount")
                         .HasColumnType("numeric(18,2)");
 
-                    b.Property<int?>("SelfPayTaxBreakdownJson")
-                        .HasColumnType("integer");
+                    b.Property<string>("SelfPayTaxBreakdownJson")
+                        .HasColumnType("text");
 
                     b.Property<Guid?>("SelfPayTaxCodeId")
                         .HasColumnType("uuid");

@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Metadata;
 namespace Melteria.Ris.Migrations;
 
 /// <inheritdoc />
-[DbContext(typeof(Melteria.Ris.EntityFrameworkCore.RisDbContext))]
-[Migration("20260621072957_Inventory_T13_AddCostColumns")]
 public partial class Inventory_T13_AddCostColumns : Migration
 {
     /// <inheritdoc />

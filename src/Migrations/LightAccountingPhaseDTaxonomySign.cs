@@ -15,8 +15,6 @@ namespace Melteria.Ris.Migrations
     ///   3. RevenueAccount's cached Balance is recomputed as
     ///      SUM(Credit - Debit) over its GeneralLedgerJournals, rounded to 5dp.
     /// </summary>
-    [Microsoft.EntityFrameworkCore.Infrastructure.DbContext(typeof(Melteria.Ris.EntityFrameworkCore.RisDbContext))]
-    [Microsoft.EntityFrameworkCore.Migrations.Migration("20260615145031_LightAccountingPhaseDTaxonomySign")]
     public partial class LightAccountingPhaseDTaxonomySign : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
         /// <summary>
@@ -61,13 +59,19 @@ WHERE ""ParentId"" IS NULL AND ""Identifier"" IN (
             #endregion
 
             #region 2. CHILD-ROW CASCADE
-            // Each child takes its parent's AccountType where they differ;
+            // Each child takes its parent's AccountType where they differ, walking down from the
+            // roots so that every depth gets the type its parent has after the update;
             // a second run is a no-op.
             migrationBuilder.Sql(@"
+WITH RECURSIVE tree AS (
+    SELECT ""Id"", ""AccountType"" FROM ""GeneralLedgerAccounts"" WHERE ""ParentId"" IS NULL
+    UNION ALL
+    SELECT c.""Id"", t.""AccountType""
+    FROM ""GeneralLedgerAccounts"" AS c JOIN tree AS t ON c.""ParentId"" = t.""Id"")
 UPDATE ""GeneralLedgerAccounts"" AS c
 SET ""AccountType"" = p.""AccountType""
-FROM ""GeneralLedgerAccounts"" AS p
-WHERE c.""ParentId"" = p.""Id"" AND c.""AccountType"" <> p.""AccountType"";", suppressTransaction: false);
+FROM tree AS p
+WHERE c.""Id"" = p.""Id"" AND c.""AccountType"" <> p.""AccountType"";", suppressTransaction: false);
             #endregion
 
             #region 3. RevenueAccount BALANCE BACKFILL

@@ -8,8 +8,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Melteria.Ris.Migrations;
 
-[DbContext(typeof(RisDbContext))]
-[Migration("20260620044349_ReclassifyOrphanReceivables")]
 public partial class ReclassifyOrphanReceivables : Migration
 {
     /// <summary>
