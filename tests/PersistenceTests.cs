@@ -41,17 +41,17 @@ public class PersistenceTests
             Patient = new ReservationPatientValueObject { Id = Guid.NewGuid(), Code = "P-1", Name = "Mona" },
             ProviderDocuments = { new ReservationProviderDocumentValueObject { DocumentId = Guid.NewGuid(), Text = "Approval", CoveragePlanName = "Plan" } }
         };
-        reservation.ResrvationServices.Add(new ReservationServiceEntity(Guid.NewGuid()) { ServiceName = "CT", ProviderName = "Provider", CoveragePlanName = "Plan" });
+        reservation.ReservationServices.Add(new ReservationServiceEntity(Guid.NewGuid()) { ServiceName = "CT", ProviderName = "Provider", CoveragePlanName = "Plan" });
         await SaveAsync(reservation);
 
         var withDetails = await LoadAsync<ReservationEntity>(reservation.Id);
         var withoutDetails = await LoadAsync<ReservationEntity>(reservation.Id, includeDetails: false);
 
         Assert.True(long.Parse(withDetails.Code) >= 1000);
-        Assert.Equal("CT", Assert.Single(withDetails.ResrvationServices).ServiceName);
+        Assert.Equal("CT", Assert.Single(withDetails.ReservationServices).ServiceName);
         Assert.Equal("Approval", Assert.Single(withDetails.ProviderDocuments).Text);
         Assert.Equal("P-1", withDetails.Patient.Code);
-        Assert.Empty(withoutDetails.ResrvationServices);
+        Assert.Empty(withoutDetails.ReservationServices);
     }
 
     [Fact]

@@ -41,7 +41,7 @@ internal class ReservationEntityConfiguration : IEntityTypeConfiguration<Reserva
         builder.OwnsOne(x => x.ReferringPhysician);
         // Each reservation service row must point through ReservationId at an existing
         // reservation.
-        builder.HasMany(x => x.ResrvationServices).WithOne(x => x.Reservation).HasForeignKey(x => x.ReservationId)
+        builder.HasMany(x => x.ReservationServices).WithOne(x => x.Reservation).HasForeignKey(x => x.ReservationId)
             .IsRequired(true);
 
         // Provider documents live in their own table, keyed back to the reservation by

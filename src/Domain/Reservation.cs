@@ -16,7 +16,7 @@ public class ReservationEntity : FullAuditedAggregateRoot<Guid>, IMultiTenant
     public ReservationPatientValueObject Patient { get; set; } = new();
     public ReservationCancellationReasonValueObject? CancellationReason { get; set; }
     public ReservationReferringPhysicianValueObject? ReferringPhysician { get; set; }
-    public List<ReservationServiceEntity> ResrvationServices { get; set; } = new();
+    public List<ReservationServiceEntity> ReservationServices { get; set; } = new();
     public List<ReservationProviderDocumentValueObject> ProviderDocuments { get; set; } = new();
 
     protected ReservationEntity()

@@ -58,9 +58,9 @@ public class RisEntityFrameworkCoreModule : AbpModule
             options.AddRepository<PatientDoseBalanceEntity, PatientDoseBalanceRepository>();
             options.Entity<ReservationEntity>(opt =>
             {
-                // Repository calls that ask for details on reservations load ResrvationServices
+                // Repository calls that ask for details on reservations load ReservationServices
                 // through this include; calls without details leave that collection unloaded.
-                opt.DefaultWithDetailsFunc = q => q.Include(o => o.ResrvationServices);
+                opt.DefaultWithDetailsFunc = q => q.Include(o => o.ReservationServices);
             });
             options.AddDefaultRepositories(includeAllEntities: true);
         });

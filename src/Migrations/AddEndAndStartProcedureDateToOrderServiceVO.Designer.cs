@@ -2315,7 +2315,7 @@ namespace Melteria.Ris.Migrations
             modelBuilder.Entity("Melteria.Ris.Reservation.ReservationServiceEntity", b =>
                 {
                     b.HasOne("Melteria.Ris.Reservation.ReservationEntity", "Reservation")
-                        .WithMany("ResrvationServices")
+                        .WithMany("ReservationServices")
                         .HasForeignKey("ReservationId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
@@ -2364,7 +2364,7 @@ namespace Melteria.Ris.Migrations
 
             modelBuilder.Entity("Melteria.Ris.Reservation.ReservationEntity", b =>
                 {
-                    b.Navigation("ResrvationServices");
+                    b.Navigation("ReservationServices");
                 });
 
             modelBuilder.Entity("Volo.Abp.AuditLogging.AuditLog", b =>

@@ -2796,10 +2796,10 @@ namespace Melteria.Ris.Migrations
 
             modelBuilder.Entity("Melteria.Ris.Reservation.ReservationServiceEntity", b =>
                 {
-                    // The navigation name ResrvationServices must match the property on the
+                    // The navigation name ReservationServices must match the property on the
                     // reservation class exactly, because it is bound by name.
                     b.HasOne("Melteria.Ris.Reservation.ReservationEntity", "Reservation")
-                        .WithMany("ResrvationServices")
+                        .WithMany("ReservationServices")
                         .HasForeignKey("ReservationId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
@@ -2850,7 +2850,7 @@ namespace Melteria.Ris.Migrations
 
             modelBuilder.Entity("Melteria.Ris.Reservation.ReservationEntity", b =>
                 {
-                    b.Navigation("ResrvationServices");
+                    b.Navigation("ReservationServices");
                 });
 
             modelBuilder.Entity("Volo.Abp.AuditLogging.AuditLog", b =>

@@ -1706,10 +1706,10 @@ namespace Melteria.Ris.Migrations
 
             modelBuilder.Entity("Melteria.Ris.Reservation.ReservationServiceEntity", b =>
             {
-                // The inverse navigation is named ResrvationServices. It must match the property
+                // The inverse navigation is named ReservationServices. It must match the property
                 // on the reservation class exactly, or the model no longer matches.
                 b.HasOne("Melteria.Ris.Reservation.ReservationEntity", "Reservation")
-                    .WithMany("ResrvationServices")
+                    .WithMany("ReservationServices")
                     .HasForeignKey("ReservationId")
                     .OnDelete(DeleteBehavior.Cascade)
                     .IsRequired();
@@ -1765,7 +1765,7 @@ namespace Melteria.Ris.Migrations
             {
                 // Same navigation name as configured on the relationship above; both places must
                 // stay identical.
-                b.Navigation("ResrvationServices");
+                b.Navigation("ReservationServices");
             });
 
             modelBuilder.Entity("Volo.Abp.AuditLogging.AuditLog", b =>

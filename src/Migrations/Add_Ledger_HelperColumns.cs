@@ -2125,7 +2125,7 @@ namespace Melteria.Ris.Migrations
                     // The inverse navigation name must match the property on ReservationEntity
                     // exactly as it is spelled here. Deleting a reservation deletes its services.
                     b.HasOne("Melteria.Ris.Reservation.ReservationEntity", "Reservation")
-                        .WithMany("ResrvationServices")
+                        .WithMany("ReservationServices")
                         .HasForeignKey("ReservationId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
@@ -2178,7 +2178,7 @@ namespace Melteria.Ris.Migrations
 
             modelBuilder.Entity("Melteria.Ris.Reservation.ReservationEntity", b =>
                 {
-                    b.Navigation("ResrvationServices");
+                    b.Navigation("ReservationServices");
                 });
 
             modelBuilder.Entity("Volo.Abp.AuditLogging.AuditLog", b =>

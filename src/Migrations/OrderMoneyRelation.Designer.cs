@@ -859,7 +859,7 @@ namespace Melteria.Ris.Migrations
             modelBuilder.Entity("Melteria.Ris.Reservation.ReservationServiceEntity", b =>
                 {
                     b.HasOne("Melteria.Ris.Reservation.ReservationEntity", "Reservation")
-                        .WithMany("ResrvationServices")
+                        .WithMany("ReservationServices")
                         .HasForeignKey("ReservationId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
@@ -907,7 +907,7 @@ namespace Melteria.Ris.Migrations
 
             modelBuilder.Entity("Melteria.Ris.Reservation.ReservationEntity", b =>
                 {
-                    b.Navigation("ResrvationServices");
+                    b.Navigation("ReservationServices");
                 });
 
             modelBuilder.Entity("Volo.Abp.AuditLogging.AuditLog", b =>

@@ -2349,7 +2349,7 @@ namespace Melteria.Ris.Migrations
             modelBuilder.Entity("Melteria.Ris.Reservation.ReservationServiceEntity", b =>
                 {
                     b.HasOne("Melteria.Ris.Reservation.ReservationEntity", "Reservation")
-                        .WithMany("ResrvationServices")
+                        .WithMany("ReservationServices")
                         .HasForeignKey("ReservationId")
                         .OnDelete(DeleteBehavior.Cascade)
                         .IsRequired();
@@ -2403,7 +2403,7 @@ namespace Melteria.Ris.Migrations
 
             modelBuilder.Entity("Melteria.Ris.Reservation.ReservationEntity", b =>
                 {
-                    b.Navigation("ResrvationServices");
+                    b.Navigation("ReservationServices");
                 });
 #pragma warning restore 612, 618
         }
