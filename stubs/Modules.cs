@@ -15,7 +15,7 @@ namespace Volo.Abp.Uow
 
 namespace Melteria.Shared.EntityFrameworkCore
 {
-    public class sharedEntityFrameworkCoreModule : AbpModule { }
+    public class SharedEntityFrameworkCoreModule : AbpModule { }
 }
 
 namespace AbpEx.GeneralLedger.EntityFrameworkCore

@@ -17,7 +17,6 @@ using Melteria.Ris.PatientDoseBalance;
 using Melteria.Ris.Reservation;
 using Melteria.Shared.EntityFrameworkCore;
 using Microsoft.Extensions.DependencyInjection;
-using Melteria.Ris.EntityFrameworkCore;
 using Melteria.Ris.Order;
 using Microsoft.EntityFrameworkCore;
 using Volo.Abp.AuditLogging.EntityFrameworkCore;
@@ -31,7 +30,7 @@ using Volo.Abp.Modularity;
 namespace Melteria.Ris.EntityFrameworkCore;
 
 [DependsOn(
-    typeof(sharedEntityFrameworkCoreModule),
+    typeof(SharedEntityFrameworkCoreModule),
     typeof(RisDomainModule),
     typeof(AbpEntityFrameworkCoreModule),
     typeof(AbpAuditLoggingEntityFrameworkCoreModule)
@@ -51,7 +50,7 @@ public class RisEntityFrameworkCoreModule : AbpModule
         // below can resolve them. If either registration were missing, GetRequiredService would
         // throw when the context is created.
         context.Services.AddSingleton<OrderMoneyAuditInterceptor>();
-        context.Services.AddSingleton<global::DoubleSpaceCleanupInterceptor>();
+        context.Services.AddSingleton<DoubleSpaceCleanupInterceptor>();
 
         context.Services.AddAbpDbContext<RisDbContext>(options =>
         {
@@ -90,7 +89,7 @@ public class RisEntityFrameworkCoreModule : AbpModule
                 ctx.UseNpgsql();
                 ctx.DbContextOptions.AddInterceptors(
                     ctx.ServiceProvider.GetRequiredService<OrderMoneyAuditInterceptor>(),
-                    ctx.ServiceProvider.GetRequiredService<global::DoubleSpaceCleanupInterceptor>());
+                    ctx.ServiceProvider.GetRequiredService<DoubleSpaceCleanupInterceptor>());
             });
         });
     }
