@@ -3,7 +3,6 @@ using Melteria.Ris.OrderService;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using Volo.Abp.EntityFrameworkCore.Modeling;
-using static System.Reflection.Metadata.BlobBuilder;
 
 namespace Melteria.Ris.Configurations
 {
