@@ -1,6 +1,9 @@
+using Melteria.Ris.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
-using Melteria.Ris.EntityFrameworkCore;
+using Volo.Abp.EntityFrameworkCore;
 
 #nullable disable
 
@@ -8,5 +11,29 @@ namespace Melteria.Ris.Migrations
 {
     public partial class AddGL : Migration
     {
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "GeneralLedgerAccountDefaultTypeEnum");
+
+            migrationBuilder.DropTable(
+                name: "GeneralLedgerAccounts");
+
+            migrationBuilder.DropTable(
+                name: "GeneralLedgerAccountTypeEnum");
+
+            migrationBuilder.DropTable(
+                name: "GeneralLedgerChartOfAccounts");
+
+            migrationBuilder.DropTable(
+                name: "GeneralLedgerCurrencies");
+
+            migrationBuilder.DropTable(
+                name: "GeneralLedgerJournals");
+
+            migrationBuilder.DropTable(
+                name: "GeneralLedgerLedgers");
+        }
     }
 }

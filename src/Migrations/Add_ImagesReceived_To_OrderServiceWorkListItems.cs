@@ -1,16 +1,17 @@
-using Melteria.Ris.EntityFrameworkCore;
+using System;
 using Microsoft.EntityFrameworkCore.Infrastructure;
+using Microsoft.EntityFrameworkCore.Metadata;
 using Microsoft.EntityFrameworkCore.Migrations;
-using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
-
 #nullable disable
-
-namespace Melteria.Ris.Migrations
-{
-    /// <inheritdoc />
-    [DbContext(typeof(RisDbContext))]
-    [Migration("20261019214658_Add_ImagesReceived_To_OrderServiceWorkListItems")]
-    public partial class Add_ImagesReceived_To_OrderServiceWorkListItems : Migration
-    {
+namespace Melteria.Ris.Migrations {
+    public partial class Add_ImagesReceived_To_OrderServiceWorkListItems : Migration {
+        protected override void Up(MigrationBuilder migrationBuilder) {
+            migrationBuilder.AddColumn<System.DateTime>("ImagesReceivedAt","RisOrderServicesWorkListItems","timestamp without time zone",nullable:true);
+migrationBuilder.AddColumn<System.DateTime>("StudyStableAt","RisOrderServicesWorkListItems","timestamp without time zone",nullable:true);
+        }
+        protected override void Down(MigrationBuilder migrationBuilder) {
+            migrationBuilder.DropColumn("ImagesReceivedAt","RisOrderServicesWorkListItems");
+migrationBuilder.DropColumn("StudyStableAt","RisOrderServicesWorkListItems");
+        }
     }
 }

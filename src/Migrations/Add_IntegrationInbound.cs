@@ -1,4 +1,10 @@
+using Melteria.Ris.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
+using Volo.Abp.Auditing;
+using Volo.Abp.BackgroundJobs;
 
 #nullable disable
 
@@ -6,5 +12,11 @@ namespace Melteria.Ris.Migrations
 {
     public partial class Add_IntegrationInbound : Migration
     {
+        /// <inheritdoc />
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "IntegrationIncomingMessages");
+        }
     }
 }

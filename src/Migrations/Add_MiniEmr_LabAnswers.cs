@@ -1,16 +1,26 @@
 using Melteria.Ris.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
+using Microsoft.EntityFrameworkCore.Storage.ValueConversion;
 using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
 #nullable disable
 
 namespace Melteria.Ris.Migrations
 {
-    /// <inheritdoc />
-    [DbContext(typeof(RisDbContext))]
-    [Migration("20261129040450_Add_MiniEmr_LabAnswers")]
-    public partial class Add_MiniEmr_LabAnswers : Migration
+    public partial class Add_MiniEmr_LabAnswers : Microsoft.EntityFrameworkCore.Migrations.Migration
     {
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "MiniEmrOrderServiceLabAnswerValues");
+
+            migrationBuilder.DropTable(
+                name: "MiniEmrPatientChronicAnswers");
+
+            migrationBuilder.DropTable(
+                name: "MiniEmrOrderServiceLabAnswers");
+        }
     }
 }
