@@ -15,10 +15,10 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 namespace Melteria.Ris.Migrations
 {
     /// <inheritdoc />
-    public partial class AddElectronicFieldsToReservationPayment : global::Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class AddElectronicFieldsToReservationPayment : Migration
     {
         /// <summary>Called from Up.</summary>
-        private static void AddElectronicFields(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        private static void AddElectronicFields(MigrationBuilder migrationBuilder)
         {
             // Plain numeric without precision or scale lets PostgreSQL store any precision, so
             // amounts are not rounded to a fixed number of decimals.
@@ -46,7 +46,7 @@ namespace Melteria.Ris.Migrations
         }
 
         /// <summary>Called from Down.</summary>
-        private static void DropElectronicFields(global::Microsoft.EntityFrameworkCore.Migrations.MigrationBuilder migrationBuilder)
+        private static void DropElectronicFields(MigrationBuilder migrationBuilder)
         {
             migrationBuilder.DropColumn(name: "ElectronicAmount", table: "RisReservationPayments");
             migrationBuilder.DropColumn(name: "IsElectronic", table: "RisReservationPayments");

@@ -9,7 +9,7 @@ namespace Melteria.Ris.Migrations
     /// <inheritdoc />
     [DbContext(typeof(Melteria.Ris.EntityFrameworkCore.RisDbContext))]
     [Migration("20260116053900_AddReservationPaymentEntity")]
-    public partial class AddReservationPaymentEntity : Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class AddReservationPaymentEntity : Migration
     {
     }
 }

@@ -12,7 +12,7 @@ namespace Melteria.Ris.Migrations
     /// <inheritdoc />
     [DbContext(typeof(RisDbContext))]
     [Migration("20250529125109_AddWorkListItems")]
-    public partial class AddWorkListItems : Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class AddWorkListItems : Migration
     {
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)

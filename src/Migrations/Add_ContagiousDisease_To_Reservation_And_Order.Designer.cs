@@ -9,7 +9,7 @@ namespace Melteria.Ris.Migrations
 {
     [DbContext(typeof(RisDbContext))]
     [Migration("20260912011648_Add_ContagiousDisease_To_Reservation_And_Order")]
-    public partial class Add_ContagiousDisease_To_Reservation_And_Order : Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class Add_ContagiousDisease_To_Reservation_And_Order : Migration
     {
     }
 }

@@ -9,7 +9,7 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace Melteria.Ris.Migrations;
 
-[DbContext(typeof(global::Melteria.Ris.EntityFrameworkCore.RisDbContext))]
+[DbContext(typeof(Melteria.Ris.EntityFrameworkCore.RisDbContext))]
 [Migration("20261216012451_Add_Journal_Dimensions")]
 public partial class Add_Journal_Dimensions : Migration
 {

@@ -9,7 +9,7 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
 namespace Melteria.Ris.Migrations
 {
-    public partial class Add_MiniEmr_LabAnswers : Microsoft.EntityFrameworkCore.Migrations.Migration
+    public partial class Add_MiniEmr_LabAnswers : Migration
     {
         protected override void Down(MigrationBuilder migrationBuilder)
         {

@@ -15,7 +15,7 @@ namespace Melteria.Ris.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // T-0.1: reclassify orphan GUID receivables to the standard taxonomy.
+            // Reclassify orphan GUID receivables to the standard taxonomy.
             // Orphans (no parent, AccountType 4, GUID-shaped Identifier) are reparented under
             // the matching standard account and reclassified.
 
