@@ -40,7 +40,8 @@ public sealed class RisFixture : IAsyncLifetime
         await Application.ShutdownAsync();
         Application.Dispose();
         NpgsqlConnection.ClearAllPools();
-        await ExecuteAdminAsync($"DROP DATABASE IF EXISTS \"{_database}\" WITH (FORCE)");
+        // No FORCE: ris may not end the autovacuum worker that a new database often has, which PostgreSQL stops itself for a plain DROP.
+        await ExecuteAdminAsync($"DROP DATABASE IF EXISTS \"{_database}\"");
     }
 
     /// <summary>Runs the action in its own service scope, as one unit of work of the program would.</summary>
